@@ -1,0 +1,26 @@
+using UnityEngine;
+
+[System.Serializable]
+public class FadeChainSecond : MonoBehaviour
+{
+	public virtual void  Start()
+	{
+		iTween.FadeTo(gameObject, iTween.Hash(new object[]{"alpha", 0, "time", 1, "onComplete", "onComplete"}));
+	}
+	
+	public virtual void  Update()
+	{
+		if (score.crash == 1 || score.Disqualified == 1)
+		{
+			Object.Destroy(gameObject);
+		}
+	}
+	
+	public virtual void  onComplete()
+	{
+		GameObject.Find("_1").transform.position = transform.position;
+		((FadeOutFirst)GameObject.Find("_1").GetComponent(typeof(FadeOutFirst))).enabled = true;
+		Object.Destroy(gameObject);
+	}
+	
+}
