@@ -36,6 +36,10 @@ public class DropAndLoadGame : MonoBehaviour
 		if (transform.position.y == 5.3f)
 		{
 			flag = 1;
+			if (traffic.TapState == 1)
+			{
+				score.crash = 1;
+			}
 		}
 		if (flag == 1 && score.crash != 1 && score.Disqualified != 1)
 		{

@@ -18,6 +18,7 @@ public class FadeOutFirst : MonoBehaviour
 	
 	public virtual void  onComplete()
 	{
+		((DropAndLoadGame)GameObject.Find("saw").GetComponent(typeof(DropAndLoadGame))).enabled = true;
 		Object.Destroy(gameObject);
 	}
 	

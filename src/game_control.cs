@@ -24,6 +24,40 @@ public class game_control : MonoBehaviour
 		hand = GameObject.Find("circle");
 	}
 	
+	public virtual void  Update()
+	{
+		if (score.Disqualified == 1 || traffic.TapState >= 3)
+		{
+			return;
+		}
+		if (traffic.TapState == 0)
+		{
+			if (circle.flag == 2)
+			{
+				DisqualifyGame();
+			}
+			return;
+		}
+		time += Time.deltaTime;
+		if (circle.flag == 2 && TapCount == 0)
+		{
+			TapCount++;
+			RotateSample.flag = 1;
+		}
+		if (Input.GetMouseButtonUp(0))
+		{
+			circle.flag = 0;
+			if (((DropAndLoadGame)GameObject.Find("saw").GetComponent(typeof(DropAndLoadGame))).enabled)
+			{
+				traffic.TapState = 2;
+			}
+		}
+		if (circle.flag == 0 || score.crash == 1)
+		{
+			traptest();
+		}
+	}
+	
 	public virtual void  DisqualifyGame()
 	{
 		if (score.crash != 1 && score.Disqualified != 1)
@@ -79,6 +113,7 @@ public class game_control : MonoBehaviour
 		{
 			((AudioSource)GameObject.Find("bar").GetComponent(typeof(AudioSource))).enabled = false;
 			traffic.TapState = 3;
+			score.Points++;
 			DropAndLoadGame.TargetY = GameObject.Find("saw").transform.position.y;
 			hand.transform.position = new Vector3(20, hand.transform.position.y, hand.transform.position.z);
 		}

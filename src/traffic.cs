@@ -21,4 +21,14 @@ public class traffic : MonoBehaviour
 		iTween.ColorTo(gameObject, iTween.Hash(new object[]{"color", Color.green, "time", 0.3f, "delay", Delay, "easeType", "easeInOutBack"}));
 	}
 	
+	public virtual void  Update()
+	{
+		Delay -= Time.deltaTime;
+		if (Delay <= 0 && flag == 0)
+		{
+			flag = 1;
+			TapState = 1;
+		}
+	}
+	
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -71,5 +72,70 @@ public class GameTests
 		PlayerPrefs.SetInt("high", 7);
 		Play("wait 0.1");
 		Assert.Equal("Best :7", Text("best"));
+	}
+
+	// from the menu, a player who has seen the help, into a round: the light turns green after 1.5 s
+	static string PlayRound(params string[] commands)
+	{
+		PlayerPrefs.SetInt("new", 1);
+		return Play(new[] { "press play" }.Concat(commands).ToArray());
+	}
+
+	[Fact]
+	public void EscapeScoresAndNextRoundIsFaster_HoldingUntilTheSawLandsIsGameOverAndSavesBest()
+	{
+		PlayRound("wait 1.6", "press circle", "wait 3.5", "release");
+		Assert.Equal("Score :1", Text("points"));
+		Program.Command("wait 2");
+		Assert.Equal("game", Application.loadedLevelName);
+		Assert.Equal("Score :1", Text("points"));
+		Program.Command("wait 1.6");
+		Program.Command("press circle");
+		Program.Command("wait 3.5");
+		Assert.True(DropAndLoadGame.speed < 1.3f);
+		Program.Command("wait 2");
+		Assert.Equal("GAME OVER!", Text("game_over"));
+		Assert.Equal(1, PlayerPrefs.GetInt("high"));
+	}
+
+	[Fact]
+	public void TouchOnRedIsDisqualified()
+	{
+		PlayRound("press circle", "wait 0.1");
+		Assert.Equal("DISQUALIFIED", Text("game_over"));
+		Assert.Equal("TO EARLY TOUCHED", Text("Dis"));
+	}
+
+	[Fact]
+	public void NoTouchIsTooLate()
+	{
+		PlayRound("wait 3");
+		Assert.Equal("TOO LATE", Text("game_over"));
+	}
+
+	[Fact]
+	public void ReleaseDuringCountdownIsTooEarlyRemoved()
+	{
+		PlayRound("wait 1.6", "press circle", "wait 1", "release", "wait 0.1");
+		Assert.Equal("DISQUALIFIED", Text("game_over"));
+		Assert.Equal("TOO EARLY REMOVED", Text("Dis"));
+	}
+
+	[Fact]
+	public void PanelSharesRetriesAndReturnsToMenu()
+	{
+		retry.count = 0;
+		string shared = PlayRound("press circle", "press facebook");
+		Assert.Contains("OpenURL: https://www.facebook.com/dialog/feed?", shared);
+		Assert.Contains("scored%200%20in%20Finger%20Bite", shared);
+		Program.Command("press retry");
+		Assert.Equal("game", Application.loadedLevelName);
+		Program.Command("wait 3");
+		Program.Command("press retry");
+		Program.Command("wait 0.1");
+		Assert.Equal("game_ad", Application.loadedLevelName);
+		Assert.Equal("TOO LATE", Text("game_over"));
+		Program.Command("press menu");
+		Assert.Equal("menu", Application.loadedLevelName);
 	}
 }
