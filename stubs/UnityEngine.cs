@@ -195,13 +195,18 @@ namespace UnityEngine
 		// the saved values, a "key=value" line each; a test points this at a file of its own
 		public static string file = "PlayerPrefs.txt";
 
+		static string readFrom;
+		static Dictionary<string, int> values;
+
+		// read once a file, not on every call: labels ask in every frame
 		static Dictionary<string, int> Read()
 		{
-			if (!File.Exists(file))
+			if (readFrom != file)
 			{
-				return new Dictionary<string, int>();
+				readFrom = file;
+				values = File.Exists(file) ? File.ReadAllLines(file).Select(line => line.Split('=')).ToDictionary(pair => pair[0], pair => int.Parse(pair[1])) : new Dictionary<string, int>();
 			}
-			return File.ReadAllLines(file).Select(line => line.Split('=')).ToDictionary(pair => pair[0], pair => int.Parse(pair[1]));
+			return values;
 		}
 
 		public static int GetInt(string key)
