@@ -22,7 +22,7 @@ public class facebook : MonoBehaviour
 	public static string Description = ((("Hey i have scored " + score.Points) + " in Finger Bite.") + "Click here to get it on your andoid.");
 	
 	[System.NonSerialized]
-	public static string shareUrl = "https://www.facebook.com/dialog/feed?" + "_path=feed" + "&" + "app_id=YOUR_FACEBOOK_APP_ID" + "&" + "link=" + Link + "&" + "picture=" + ImageLink + "&" + "name=" + Name + "&" + "caption=" + Caption + "&description=" + Description + "&" + "redirect_uri=https%3A%2F%2Fwww.facebook.com";
+	public static string shareUrl = "https://www.facebook.com/dialog/feed?" + "_path=feed" + "&" + "app_id=" + AppId + "&" + "link=" + Link + "&" + "picture=" + ImageLink + "&" + "name=" + Name + "&" + "caption=" + Caption + "&description=" + Description + "&" + "redirect_uri=https%3A%2F%2Fwww.facebook.com";
 	
 	[System.NonSerialized]
 	public static float y;
@@ -42,7 +42,7 @@ public class facebook : MonoBehaviour
 	public virtual void  OnMouseDown()
 	{
 		Description = ((("Hey i have scored " + score.Points) + " in Finger Bite.") + "Click here to get it on your andoid.");
-		shareUrl = "https://www.facebook.com/dialog/feed?" + "_path=feed" + "&" + "app_id=YOUR_FACEBOOK_APP_ID" + "&" + "link=" + Link + "&" + "picture=" + ImageLink + "&" + "name=" + Name + "&" + "caption=" + Caption + "&description=" + Description + "&" + "redirect_uri=https%3A%2F%2Fwww.facebook.com";
+		shareUrl = "https://www.facebook.com/dialog/feed?" + "_path=feed" + "&" + "app_id=" + AppId + "&" + "link=" + Link + "&" + "picture=" + ImageLink + "&" + "name=" + Name + "&" + "caption=" + Caption + "&description=" + Description + "&" + "redirect_uri=https%3A%2F%2Fwww.facebook.com";
 		shareUrl = shareUrl.Replace(" ", "%20");
 		print(score.Points);
 		Application.OpenURL(shareUrl);
